@@ -1,0 +1,15 @@
+using System.Data.SqlClient;
+using DBase;
+
+namespace Model
+{
+    /// <summary>
+    /// Static entry point for the operator log; callers need no instance.
+    /// </summary>
+    public static class manager_log
+    {
+        public static void add(string userName, string content)
+        {
+        }
+    }
+}
