@@ -1,3 +1,4 @@
+using System;
 using System.Data.SqlClient;
 using DBase;
 
@@ -10,6 +11,8 @@ namespace Model
     {
         public static void add(string userName, string content)
         {
+            DbHelperSQL.ExecuteSql("insert into manager_log(userName,content,addtime) values(@userName,@content,@addtime)",
+                new SqlParameter("@userName", userName), new SqlParameter("@content", content), new SqlParameter("@addtime", DateTime.Now));
         }
     }
 }

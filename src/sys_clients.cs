@@ -62,41 +62,41 @@ namespace Model
         [DisplayName("id")]
         public int id
         {
-            set { }
-            get { return 0; }
+            set { _id = value; }
+            get { return _id; }
         }
         [DisplayName("moduleId")]
         public int moduleId
         {
-            set { }
-            get { return 0; }
+            set { _moduleid = value; }
+            get { return _moduleid; }
         }
         [DisplayName("Clients_Number")]
         public string Clients_Number
         {
-            set { }
-            get { return null; }
+            set { _clients_number = value; }
+            get { return _clients_number; }
         }
         [DisplayName("Clients_Name")]
         public string Clients_Name
         {
-            set { }
-            get { return null; }
+            set { _clients_name = value; }
+            get { return _clients_name; }
         }
         [DisplayName("Clients_address1")]
         public string Clients_address1
         {
-            set { }
-            get { return null; }
+            set { _clients_address1 = value; }
+            get { return _clients_address1; }
         }
         [DisplayName("Clients_telephone")]
         public string Clients_telephone
         {
-            set { }
-            get { return null; }
+            set { _clients_telephone = value; }
+            get { return _clients_telephone; }
         }
         /// <summary>
-        /// One of the few properties that keeps what it is given, so a value set here round-trips.
+        /// Keeps what it is given, as every property here does, so a value set here round-trips.
         /// </summary>
         [DisplayName("Clients_addtime")]
         public DateTime? Clients_addtime
@@ -107,50 +107,50 @@ namespace Model
         [DisplayName("Clients_SheBeiLeiXing")]
         public string Clients_SheBeiLeiXing
         {
-            set { }
-            get { return null; }
+            set { _clients_shebeileixing = value; }
+            get { return _clients_shebeileixing; }
         }
         [DisplayName("State")]
         public string State
         {
-            set { }
-            get { return null; }
+            set { _state = value; }
+            get { return _state; }
         }
         [DisplayName("Clients_KeHuDengJi")]
         public string Clients_KeHuDengJi
         {
-            set { }
-            get { return null; }
+            set { _clients_kehudengji = value; }
+            get { return _clients_kehudengji; }
         }
         [DisplayName("Clients_ZhuangTai")]
         public string Clients_ZhuangTai
         {
-            set { }
-            get { return null; }
+            set { _clients_zhuangtai = value; }
+            get { return _clients_zhuangtai; }
         }
         [DisplayName("Clients_PinPai")]
         public string Clients_PinPai
         {
-            set { }
-            get { return null; }
+            set { _clients_pinpai = value; }
+            get { return _clients_pinpai; }
         }
         [DisplayName("Clients_XingHao")]
         public string Clients_XingHao
         {
-            set { }
-            get { return null; }
+            set { _clients_xinghao = value; }
+            get { return _clients_xinghao; }
         }
         [DisplayName("Clients_ChePai")]
         public string Clients_ChePai
         {
-            set { }
-            get { return null; }
+            set { _clients_chepai = value; }
+            get { return _clients_chepai; }
         }
         [DisplayName("Clients_BaoYangXinXi")]
         public string Clients_BaoYangXinXi
         {
-            set { }
-            get { return null; }
+            set { _clients_baoyangxinxi = value; }
+            get { return _clients_baoyangxinxi; }
         }
         /// <summary>
         /// Holds its value through the backing field; null stays null.
@@ -164,44 +164,44 @@ namespace Model
         [DisplayName("Clients_BaoYangShiJian")]
         public DateTime Clients_BaoYangShiJian
         {
-            set { }
-            get { return default(DateTime); }
+            set { _clients_baoyangshijian = value; }
+            get { return _clients_baoyangshijian; }
         }
         [DisplayName("Clients_SuoZaiDanWei")]
         public string Clients_SuoZaiDanWei
         {
-            set { }
-            get { return null; }
+            set { _clients_suozaidanwei = value; }
+            get { return _clients_suozaidanwei; }
         }
         [DisplayName("Clients_CheZhuXinXi")]
         public string Clients_CheZhuXinXi
         {
-            set { }
-            get { return null; }
+            set { _clients_chezhuxinxi = value; }
+            get { return _clients_chezhuxinxi; }
         }
         [DisplayName("Clients_CheShenYanSe")]
         public string Clients_CheShenYanSe
         {
-            set { }
-            get { return null; }
+            set { _clients_cheshenyanse = value; }
+            get { return _clients_cheshenyanse; }
         }
         [DisplayName("Clients_CheLiangXinXi")]
         public string Clients_CheLiangXinXi
         {
-            set { }
-            get { return null; }
+            set { _clients_cheliangxinxi = value; }
+            get { return _clients_cheliangxinxi; }
         }
         [DisplayName("Clients_CheJiaHaoVINMa")]
         public string Clients_CheJiaHaoVINMa
         {
-            set { }
-            get { return null; }
+            set { _clients_chejiahaovinma = value; }
+            get { return _clients_chejiahaovinma; }
         }
         [DisplayName("Clients_FaDongJiHao")]
         public string Clients_FaDongJiHao
         {
-            set { }
-            get { return null; }
+            set { _clients_fadongjihao = value; }
+            get { return _clients_fadongjihao; }
         }
         /// <summary>
         /// Service mileage is nullable like the latest mileage, so both can be compared only after
@@ -216,47 +216,68 @@ namespace Model
         [DisplayName("Clients_QiTaXinXi")]
         public string Clients_QiTaXinXi
         {
-            set { }
-            get { return null; }
+            set { _clients_qitaxinxi = value; }
+            get { return _clients_qitaxinxi; }
         }
         [DisplayName("Clients_XiaCiNianShenShiJian")]
         public DateTime Clients_XiaCiNianShenShiJian
         {
-            set { }
-            get { return default(DateTime); }
+            set { _clients_xiacinianshenshijian = value; }
+            get { return _clients_xiacinianshenshijian; }
         }
         [DisplayName("Clients_XiaCiBaoXianShiJian")]
         public DateTime Clients_XiaCiBaoXianShiJian
         {
-            set { }
-            get { return default(DateTime); }
+            set { _clients_xiacibaoxianshijian = value; }
+            get { return _clients_xiacibaoxianshijian; }
         }
         [DisplayName("Clients_BaoXianGongSi")]
         public string Clients_BaoXianGongSi
         {
-            set { }
-            get { return null; }
+            set { _clients_baoxiangongsi = value; }
+            get { return _clients_baoxiangongsi; }
         }
         [DisplayName("sysClass")]
         public string sysClass
         {
-            set { }
-            get { return null; }
+            set { _sysClass = value; }
+            get { return _sysClass; }
         }
         #endregion Model
 
         #region operator
         public sys_clients Get(int id)
         {
-            return null;
+            using (SqlDataReader dataReader = DbHelperSQL.ExecuteReader("select * from sys_clients where id=@id", new SqlParameter("@id", id)))
+            {
+                List<sys_clients> list = DataReaderToList(dataReader);
+                return list.Count > 0 ? list[0] : null;
+            }
         }
         public bool exists(string sales_KeHuBianHao)
         {
-            return true;
+            return DbHelperSQL.Exists("select count(1) from sys_clients where Clients_Number=@Clients_Number", new SqlParameter("@Clients_Number", sales_KeHuBianHao));
         }
+        /// <summary>
+        /// One sys_clients a row, each property set from the column of its name; a NULL column
+        /// leaves the property at its default.
+        /// </summary>
         private List<sys_clients> DataReaderToList(SqlDataReader dataReader)
         {
-            return null;
+            List<sys_clients> list = new List<sys_clients>();
+            while (dataReader.Read())
+            {
+                sys_clients client = new sys_clients();
+                for (int i = 0; i < dataReader.FieldCount; i++)
+                {
+                    if (!dataReader.IsDBNull(i))
+                    {
+                        typeof(sys_clients).GetProperty(dataReader.GetName(i)).SetValue(client, dataReader.GetValue(i));
+                    }
+                }
+                list.Add(client);
+            }
+            return list;
         }
         #endregion operator
     }
